@@ -107,8 +107,8 @@ namespace Portal
             // token gets one entry.
             SortedList ENWordCountList = new SortedList();
             ENWordCountList.Clear();
-            // The text is split on spaces only, so "\r\n" stays inside tokens. This is why the
-            // filter below checks each key for "\r\n".
+            // The text is split on spaces only, so line breaks stay inside tokens. This is why the
+            // filter below checks each key for "\n".
             string[] theWord = PublicCode.ReadTextFile(TBX_ENWordFile.Text.Replace(".txt", "_Result.txt"), "UTF8").ToString().Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
 
             string word = string.Empty;
@@ -153,7 +153,7 @@ namespace Portal
                     // A word is kept only if its count is at least the number typed in
                     // TBX_WordFrecCnt; with the default "2", a word seen once is left out. Tokens
                     // that still hold a line break are skipped too.
-                    if ((Convert.ToInt32(each.Value.ToString()) >= Convert.ToInt32(TBX_WordFrecCnt.Text.ToString())) && (each.Key.ToString().IndexOf("\r\n") <= -1))
+                    if ((Convert.ToInt32(each.Value.ToString()) >= Convert.ToInt32(TBX_WordFrecCnt.Text.ToString())) && (each.Key.ToString().IndexOf("\n") <= -1))
                     {
                         DGV_ENWordResult.Rows.Add();
                         // After the counting loop i equals theWord.Length, so the first row index

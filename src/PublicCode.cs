@@ -28,9 +28,8 @@ namespace Portal
             // lowercased.
             while (bis.Read(bytes, 0, bytes.Length) > 0)
             {
-                // Any name ending in "_Result.txt" is decoded as UTF-8 whatever Code says. Names
-                // shorter than 11 characters make Substring throw.
-                if (Code == "UTF8" || FILE_NAME.Substring(FILE_NAME.Length - 11, 11) == "_Result.txt")
+                // Any name ending in "_Result.txt" is decoded as UTF-8 whatever Code says.
+                if (Code == "UTF8" || FILE_NAME.EndsWith("_Result.txt"))
                 {
                     temp = System.Text.Encoding.UTF8.GetString(bytes);
                 }
@@ -189,19 +188,18 @@ namespace Portal
 
             for (int i = 0; i < StopWords.Length; i++)
             {
-                // Matching needs a space on both sides, so adjacent stop words share one space.
-                // After "a" is removed from " a a b ", the text becomes " a b ", and the second
-                // "a" only goes if the list reaches it again.
-                src = src.Replace(" " + StopWords[i].ToLower().Trim() + " "," ");
+                // Matching needs a space on both sides. The right one is only looked at, not
+                // removed, so adjacent stop words such as " a a b " all go.
+                src = Regex.Replace(src, " " + Regex.Escape(StopWords[i].ToLower().Trim()) + "(?= )", "");
             }
             return src;
         }
 
         public static string NormalStr(string CString)
         {
-            // CR and LF are removed with no space left in their place, so words on neighbouring
-            // lines join together. DeleteWord relies on the outer padding spaces for its matches.
-            CString = CString.Replace("&#039;", "'").Replace("&quot;", "").Replace("/0", "").Replace("<br>", "").Replace("\r", "").Replace("\n", "").Replace("\"", "").Replace("--", "");
+            // CR and LF become spaces, so words on neighbouring lines stay apart. DeleteWord relies
+            // on the outer padding spaces for its matches.
+            CString = CString.Replace("&#039;", "'").Replace("&quot;", "").Replace("/0", "").Replace("<br>", "").Replace("\r", " ").Replace("\n", " ").Replace("\"", "").Replace("--", "");
             CString = Regex.Replace(CString, @"\r\n", "");
             // This pass drops a punctuation token together with a following "/tag" up to the next
             // space. It runs first, so the bare-symbol pass below cannot strip the symbol and
