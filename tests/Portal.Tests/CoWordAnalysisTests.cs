@@ -73,9 +73,9 @@ namespace Portal.Tests
                 new[] { "102", "t2", "the temple and the tower", "2012-05-02", "WestLake" },
                 new[] { "103", "t3", "tower and lake and bridge", "2012-05-03", "Lingyin" },
                 new[] { "104", "t4", "bridge only", "2012-05-04", "Lingyin" } }, new[] {
-                new[] { "no", "place", "lake", "temple", "tower" },
+                new[] { "no", "place", "place1", "place2", "place3" },
                 new[] { "1", "WestLake", "lake", "temple", "tower" },
-                new[] { "2", "Lingyin", "lake", "temple", "tower" } });
+                new[] { "2", "Lingyin", "bridge", "temple", "tower" } });
 
             Analyse(path, "景区共现");
 
@@ -83,9 +83,10 @@ namespace Portal.Tests
             using (FileStream file = File.OpenRead(path)) sheet = new HSSFWorkbook(file).GetSheetAt(3);
             string[] rows = Enumerable.Range(0, sheet.LastRowNum + 1)
                 .Select(r => string.Join(" ", sheet.GetRow(r).Cells.Select(c => c.StringCellValue))).ToArray();
-            Assert.Equal("当前景区 lake temple tower WestLake Lingyin", rows[0]);
-            Assert.Contains("WestLake 1 2 1 - 0", rows);
-            Assert.Contains("Lingyin 1 0 1 0 -", rows);
+            Assert.Equal(new[] {
+                "当前景区 place1 place2 place3 WestLake Lingyin",
+                "WestLake 1 2 1 - 0",
+                "Lingyin 2 0 1 0 -" }, rows);
         }
     }
 }
