@@ -49,6 +49,7 @@ namespace Portal
             }
             System.Data.OleDb.OleDbConnection conn = new System.Data.OleDb.OleDbConnection(strConn);
             conn.Open();
+            conn.Close();
             
             string strExcel = "";
             System.Data.OleDb.OleDbDataAdapter myCommand = null;
@@ -193,7 +194,7 @@ namespace Portal
                 FlagColumn++;
             }
             //修改列名
-            sst.Cells[1, FlagColumn - 3] = "DocId";
+            sst.Cells[1, dstable.Tables[0].Columns.Count - 1] = "DocId";
 
             excelApp.DisplayAlerts = false;
             string NewPath = Path.Replace(".xls", "") + "_Struc.xls";
@@ -290,9 +291,9 @@ namespace Portal
                                 {
                                     if (NameList[i] != null)
                                     {
-                                        // Each name is used as a regular expression, so characters
-                                        // such as '.', '(' or '+' in a name change what matches.
-                                        MatchCollection mats = System.Text.RegularExpressions.Regex.Matches(StrToCount[2], NameList[i]);
+                                        // Each name is matched as plain text, so characters such as
+                                        // '.', '(' or '+' in a name stand for themselves.
+                                        MatchCollection mats = System.Text.RegularExpressions.Regex.Matches(StrToCount[2], Regex.Escape(NameList[i]));
                                         int MatchCount = mats.Count;
                                         int Result = 0;
                                         if (MatchCount != 0)
@@ -457,7 +458,7 @@ namespace Portal
                                     {
                                         // Case and spaces are ignored on both sides. Example: the
                                         // pattern "great wall" also matches "GreatWall" in a post.
-                                        MatchCollection mats = System.Text.RegularExpressions.Regex.Matches(StrToCount[2].ToLower().Replace(" ",""), NameList[i].ToLower().Replace(" ", ""));
+                                        MatchCollection mats = System.Text.RegularExpressions.Regex.Matches(StrToCount[2].ToLower().Replace(" ",""), Regex.Escape(NameList[i].ToLower().Replace(" ", "")));
                                         int MatchCount = mats.Count;
                                         
                                         StrResult = StrResult + " " + MatchCount;
@@ -873,8 +874,10 @@ namespace Portal
 
                 CoWordThread.Abort();
             }
-            catch
+            catch (Exception ex) when (!(ex is ThreadAbortException))
             {
+                LBL_Status.Text = LBL_Status.Text + " 出错：" + ex.Message;
+                TPB_Status.Visible = false;
                 CoWordThread.Abort();
             }
 
@@ -882,6 +885,8 @@ namespace Portal
 
         private void BTN_CoWordCount_Click(object sender, EventArgs e)
         {
+            // A click while an analysis is still running is ignored, so that run keeps its files.
+            if (CoWordThread != null && CoWordThread.IsAlive) return;
             // A path containing "help" in any case is refused, so a real file whose path contains
             // that word cannot be used.
             if (TBX_CoWordFile.Text.ToLower().IndexOf("help") > -1)

@@ -14,6 +14,7 @@ namespace Portal
     public partial class ENWordFrec : Form
     {
         Thread WordFrecThread;
+        int WordFrecCnt;
         public ENWordFrec()
         {
             InitializeComponent();
@@ -75,11 +76,15 @@ namespace Portal
 
         private void BTN_ENWordFrec_Click(object sender, EventArgs e)
         {
+            // A click while a count is still running is ignored, so that run keeps its grid and files.
+            if (WordFrecThread != null && WordFrecThread.IsAlive) return;
             // The grid is emptied before the worker starts, so each run's rows begin at index 0.
             DGV_ENWordResult.Rows.Clear();
             // All three paths must contain ".txt", because the temporary file names are built by
             // replacing that text.
-            if ((TBX_ENWordFile.Text.IndexOf(".txt") > -1) && (TBX_ENSYNWord.Text.IndexOf(".txt") > -1) && (TBX_ENWordStopWord.Text.IndexOf(".txt") > -1))
+            if (!int.TryParse(TBX_WordFrecCnt.Text, out WordFrecCnt))
+            { MessageBox.Show("请检查出现次数是否为整数！"); }
+            else if ((TBX_ENWordFile.Text.IndexOf(".txt") > -1) && (TBX_ENSYNWord.Text.IndexOf(".txt") > -1) && (TBX_ENWordStopWord.Text.IndexOf(".txt") > -1))
             {
                 WordFrecThread = new Thread(new ThreadStart(ENWordFrecCount));
                 WordFrecThread.Start();
@@ -90,17 +95,18 @@ namespace Portal
 
         public void ENWordFrecCount()
         {
-            // Turning this off lets this worker thread write to the labels and the grid, which
-            // belong to the form's thread.
-            Control.CheckForIllegalCrossThreadCalls = false;  //一般调试的时候可以去掉，避免跨线程的错误
-            LBL_ENMessage.Text = "剔除停用词、替换同义词...";
+            // The labels, the grid and the boxes belong to the form's thread, so this worker thread
+            // reads and writes them through Invoke.
+            string WordFile = "", StopWord = "", SynWord = "", OneWord = "";
+            Invoke((MethodInvoker)delegate { WordFile = TBX_ENWordFile.Text; StopWord = TBX_ENWordStopWord.Text; SynWord = TBX_ENSYNWord.Text; OneWord = CBX_OneWordOutput.Text; });
+            Invoke((MethodInvoker)delegate { LBL_ENMessage.Text = "剔除停用词、替换同义词..."; });
             Thread.Sleep(10);
-            PublicCode.SaveTextFile(PublicCode.DeleteWord(TBX_ENWordFile.Text, TBX_ENWordStopWord.Text), TBX_ENWordFile.Text.Replace(".txt", "_DelStopWord.txt"));
+            PublicCode.SaveTextFile(PublicCode.DeleteWord(WordFile, StopWord), WordFile.Replace(".txt", "_DelStopWord.txt"));
             // This reads the _DelStopWord file written just above, so stop words must be removed
             // before synonyms are replaced. The _Result file it writes is what gets counted.
-            PublicCode.SaveTextFile(PublicCode.RepSynWord(TBX_ENWordFile.Text.Replace(".txt", "") + "_DelStopWord.txt", TBX_ENSYNWord.Text), TBX_ENWordFile.Text.Replace(".txt", "_Result.txt"));
+            PublicCode.SaveTextFile(PublicCode.RepSynWord(WordFile.Replace(".txt", "") + "_DelStopWord.txt", SynWord), WordFile.Replace(".txt", "_Result.txt"));
 
-            LBL_ENMessage.Text = "词频正在统计中...";
+            Invoke((MethodInvoker)delegate { LBL_ENMessage.Text = "词频正在统计中..."; });
             Thread.Sleep(10);
 
             // SortedList keeps its keys in order and allows each word only once, so every distinct
@@ -109,7 +115,7 @@ namespace Portal
             ENWordCountList.Clear();
             // The text is split on spaces only, so line breaks stay inside tokens. This is why the
             // filter below checks each key for "\n".
-            string[] theWord = PublicCode.ReadTextFile(TBX_ENWordFile.Text.Replace(".txt", "_Result.txt"), "UTF8").ToString().Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
+            string[] theWord = PublicCode.ReadTextFile(WordFile.Replace(".txt", "_Result.txt"), "UTF8").ToString().Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
 
             string word = string.Empty;
             int i;
@@ -118,7 +124,7 @@ namespace Portal
                 word = theWord[i].ToString();
                 // With "否", one-letter tokens are neither added nor counted. Any combo text other
                 // than "是" or "否" counts nothing at all.
-                if (CBX_OneWordOutput.Text == "否")
+                if (OneWord == "否")
                 {
                     // The first sighting of a word adds it with count 1; every later sighting adds
                     // 1 to its stored value.
@@ -132,7 +138,7 @@ namespace Portal
                         }
                     }
                 }
-                else if (CBX_OneWordOutput.Text == "是")
+                else if (OneWord == "是")
                 {
                     if (!ENWordCountList.ContainsKey(word)) ENWordCountList.Add(word, 1); //将未在列表中的词添加入表中并添加计数1
                     else
@@ -143,17 +149,18 @@ namespace Portal
                 }
             }
 
-            LBL_ENMessage.Text = "正在生成结果...";
+            Invoke((MethodInvoker)delegate { LBL_ENMessage.Text = "正在生成结果..."; });
             Thread.Sleep(10);
 
+            Invoke((MethodInvoker)delegate {
             foreach (DictionaryEntry each in ENWordCountList)
             {
                 try
                 {
                     // A word is kept only if its count is at least the number typed in
-                    // TBX_WordFrecCnt; with the default "2", a word seen once is left out. Tokens
-                    // that still hold a line break are skipped too.
-                    if ((Convert.ToInt32(each.Value.ToString()) >= Convert.ToInt32(TBX_WordFrecCnt.Text.ToString())) && (each.Key.ToString().IndexOf("\n") <= -1))
+                    // TBX_WordFrecCnt, read when the run was started; with the default "2", a word
+                    // seen once is left out. Tokens that still hold a line break are skipped too.
+                    if ((Convert.ToInt32(each.Value.ToString()) >= WordFrecCnt) && (each.Key.ToString().IndexOf("\n") <= -1))
                     {
                         DGV_ENWordResult.Rows.Add();
                         // After the counting loop i equals theWord.Length, so the first row index
@@ -174,14 +181,15 @@ namespace Portal
             // first.
             DGV_ENWordResult.Sort(DGV_ENWordResult.Columns[1], ListSortDirection.Descending);
             LBL_ENMessage.Text = "词频统计完毕...";
+            });
             Thread.Sleep(10);
 
             // Both files from the earlier steps are removed here; they sit next to the input file
             // under derived names.
-            PublicCode.DelTextFile(TBX_ENWordFile.Text.Replace(".txt", "") + "_DelStopWord.txt");
-            PublicCode.DelTextFile(TBX_ENWordFile.Text.Replace(".txt", "") + "_Result.txt");
+            PublicCode.DelTextFile(WordFile.Replace(".txt", "") + "_DelStopWord.txt");
+            PublicCode.DelTextFile(WordFile.Replace(".txt", "") + "_Result.txt");
             // Saving is only enabled once a run has filled the grid.
-            BTN_ENWordResultSave.Enabled = true;
+            Invoke((MethodInvoker)delegate { BTN_ENWordResultSave.Enabled = true; });
             WordFrecThread.Abort();
         }
 
@@ -204,6 +212,8 @@ namespace Portal
                     {
                         for (int i = 0; i < DGV_ENWordResult.Rows.Count; i++)
                         {
+                            // The grid's last row is the empty one for new entries; it is not saved.
+                            if (DGV_ENWordResult.Rows[i].IsNewRow) continue;
                             sb = new StringBuilder();
                             for (int j = 0; j < DGV_ENWordResult.Columns.Count; j++)
                             {//以空格为分隔符将每行的各个cell内容存储到StringBuilder中
@@ -219,7 +229,7 @@ namespace Portal
                         }
                     }
                     catch (Exception ex)
-                    { string error = ex.Message; }
+                    { MessageBox.Show(ex.Message); return; }
                     finally
                     {
                         sw.Close();

@@ -143,8 +143,8 @@ namespace Portal
             encoding = PublicCode.GetType(StopWord);
             string tmp_stopword = "";
             // A Default-encoded stop-word file is not padded with spaces, unlike the other two
-            // branches. The padding only touches the first and last entries, and the Trim below
-            // handles the first one.
+            // branches. The padding only touches the first and last entries, and the Trims below
+            // handle both.
             if (encoding == Encoding.Default)
                 tmp_stopword = PublicCode.ReadTextFile(StopWord, "Default");
             else if (encoding == Encoding.UTF8)
@@ -159,6 +159,7 @@ namespace Portal
             cutWordsAfterDeleteStopwords = nonSubArray.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
 
             cutWordsAfterDeleteStopwords[0] = cutWordsAfterDeleteStopwords[0].Trim();
+            cutWordsAfterDeleteStopwords[cutWordsAfterDeleteStopwords.Length - 1] = cutWordsAfterDeleteStopwords[cutWordsAfterDeleteStopwords.Length - 1].Trim();
 
             StringBuilder cutwords = new StringBuilder();
 
@@ -211,9 +212,7 @@ namespace Portal
 
         public static int OsBit()//当前操作系统是32位还是64位
         {
-            // IntPtr.Size gives the bitness of the running process, not of the OS. A 32-bit
-            // process on a 64-bit system returns 32.
-            if (IntPtr.Size == 8)
+            if (Environment.Is64BitOperatingSystem)
             {
                 return 64;
             }
@@ -253,12 +252,14 @@ namespace Portal
         /// <returns>文件的编码类型</returns>
         public static System.Text.Encoding GetType(string FILE_NAME)
         {
-            System.IO.FileStream fs = new System.IO.FileStream(FILE_NAME, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+            using (System.IO.FileStream fs = new System.IO.FileStream(FILE_NAME, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+            {
 
 
-            System.Text.Encoding reVal = GetType(fs);
-            fs.Close();
-            return reVal;
+                System.Text.Encoding reVal = GetType(fs);
+                fs.Close();
+                return reVal;
+            }
         }
 
         public static System.Text.Encoding GetType(System.IO.FileStream fs)
@@ -335,11 +336,10 @@ namespace Portal
                 }
             }
             // A counter above 1 at the end means the data ended partway through a multi-byte
-            // sequence. That case throws instead of returning false, so GetType and the callers of
-            // GetType also throw on such files.
+            // sequence, so it is not UTF-8.
             if (charByteCounter > 1)
             {
-                throw new Exception("非预期的byte格式");
+                return false;
             }
             return true;
         }

@@ -18,6 +18,9 @@ namespace System.Data.OleDb
             if (!File.Exists(path))
                 throw new FileNotFoundException("Could not find file '" + path + "'.", path);
         }
+
+        // Open holds nothing here, so there is nothing to release.
+        public void Close() { }
     }
 
     public class OleDbDataAdapter

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -7,7 +8,7 @@ namespace Portal.Tests
 {
     public class ENWordFrecTests
     {
-        static string[] Count(string text, string stopWords, string synonyms, string oneLetter, string atLeast)
+        static string[] Count(string text, string stopWords, string synonyms, string oneLetter, string atLeast, int clicks = 1)
         {
             string dir = FormRunner.NewFolder();
             File.WriteAllText(Path.Combine(dir, "text.txt"), text);
@@ -20,8 +21,12 @@ namespace Portal.Tests
                 FormRunner.Set(form, "TBX_ENSYNWord", Path.Combine(dir, "syn.txt"));
                 FormRunner.Set(form, "CBX_OneWordOutput", oneLetter);
                 FormRunner.Set(form, "TBX_WordFrecCnt", atLeast);
-                FormRunner.Click(form, "BTN_ENWordFrec_Click", "WordFrecThread");
                 DataGridView grid = (DataGridView)FormRunner.Field(form, "DGV_ENWordResult");
+                Thread formThread = Thread.CurrentThread;
+                bool offThread = false;
+                grid.RowsAdded += (s, e) => offThread |= Thread.CurrentThread != formThread;
+                Assert.Equal(1, FormRunner.Click(form, "BTN_ENWordFrec_Click", "WordFrecThread", clicks));
+                Assert.False(offThread, "grid rows were added off the form's thread");
                 return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                     .Select(r => r.Cells[0].Value + " " + r.Cells[1].Value).ToArray();
             }
@@ -32,6 +37,9 @@ namespace Portal.Tests
         {
             Assert.Equal(new[] { "apple 4", "banana 2" },
                 Count("apple banana apple the cherry apple banana", "the", "cherry apple", "否", "2"));
+            // A second click while the count runs starts no second count.
+            Assert.Equal(new[] { "apple 4", "banana 2" },
+                Count("apple banana apple the cherry apple banana", "the", "cherry apple", "否", "2", 2));
         }
 
         [Fact]

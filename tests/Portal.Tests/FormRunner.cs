@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -24,10 +25,20 @@ namespace Portal.Tests
             ((Control)Field(form, control)).Text = text;
         }
 
-        public static void Click(Form form, string handler, string thread)
+        // Clicks, then keeps the form's thread handling messages while the worker runs, as Application.Run
+        // does, so the worker can Invoke on it. Returns how many workers the clicks started.
+        public static int Click(Form form, string handler, string thread, int clicks = 1)
         {
-            form.GetType().GetMethod(handler, Private).Invoke(form, new object[] { null, EventArgs.Empty });
-            ((Thread)Field(form, thread)).Join();
+            IntPtr window = form.Handle;
+            HashSet<Thread> workers = new HashSet<Thread>();
+            for (int n = 0; n < clicks; n++)
+            {
+                form.GetType().GetMethod(handler, Private).Invoke(form, new object[] { null, EventArgs.Empty });
+                workers.Add((Thread)Field(form, thread));
+            }
+            foreach (Thread worker in workers)
+                while (!worker.Join(10)) Application.DoEvents();
+            return workers.Count;
         }
 
         // A folder of its own whose name holds neither ".txt", ".xls" nor "help".

@@ -38,6 +38,14 @@ namespace Portal.Tests
         }
 
         [Fact]
+        public void GetTypeTakesTextEndingInsideACharacterAsNotUtf8()
+        {
+            string dir = FormRunner.NewFolder();
+            File.WriteAllBytes(Path.Combine(dir, "cut.txt"), new byte[] { 0x61, 0x62, 0xE4, 0xB8 });
+            Assert.Equal(Encoding.Default, PublicCode.GetType(Path.Combine(dir, "cut.txt")));
+        }
+
+        [Fact]
         public void RepSynWordStopsAtLineWithoutSpaceButKeepsEarlierReplacements()
         {
             string dir = FormRunner.NewFolder();
