@@ -98,8 +98,8 @@ namespace Portal
             // The labels, the grid and the boxes belong to the form's thread, so this worker thread
             // reads and writes them through Invoke.
             string WordFile = "", StopWord = "", SynWord = "", OneWord = "";
-            Invoke((MethodInvoker)delegate { WordFile = TBX_ENWordFile.Text; StopWord = TBX_ENWordStopWord.Text; SynWord = TBX_ENSYNWord.Text; OneWord = CBX_OneWordOutput.Text; });
-            Invoke((MethodInvoker)delegate { LBL_ENMessage.Text = "剔除停用词、替换同义词..."; });
+            Invoke((MethodInvoker)delegate { WordFile = TBX_ENWordFile.Text; StopWord = TBX_ENWordStopWord.Text; SynWord = TBX_ENSYNWord.Text; OneWord = CBX_OneWordOutput.Text;
+                LBL_ENMessage.Text = "剔除停用词、替换同义词..."; });
             Thread.Sleep(10);
             PublicCode.SaveTextFile(PublicCode.DeleteWord(WordFile, StopWord), WordFile.Replace(".txt", "_DelStopWord.txt"));
             // This reads the _DelStopWord file written just above, so stop words must be removed
