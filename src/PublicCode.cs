@@ -152,23 +152,22 @@ namespace Portal
             else
                 tmp_stopword = " " + PublicCode.ReadTextFile(StopWord, "Default") + " ";
 
-            string nonSubArray = tmp_stopword;//停用词
-            string[] cutWordsAfterDeleteStopwords;
+            string[] StopWords;//停用词
             // Split throws nothing on an empty file, but then index 0 below throws because the
             // array is empty.
-            cutWordsAfterDeleteStopwords = nonSubArray.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+            StopWords = tmp_stopword.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
 
-            cutWordsAfterDeleteStopwords[0] = cutWordsAfterDeleteStopwords[0].Trim();
-            cutWordsAfterDeleteStopwords[cutWordsAfterDeleteStopwords.Length - 1] = cutWordsAfterDeleteStopwords[cutWordsAfterDeleteStopwords.Length - 1].Trim();
+            StopWords[0] = StopWords[0].Trim();
+            StopWords[StopWords.Length - 1] = StopWords[StopWords.Length - 1].Trim();
 
             StringBuilder cutwords = new StringBuilder();
 
             foreach (var word in src.Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries))
             {
-                if (cutWordsAfterDeleteStopwords.Contains(word))
+                if (StopWords.Contains(word))
                 { 
                 }
-                else if (word.Contains('/') && cutWordsAfterDeleteStopwords.Contains(word.Substring(0,word.LastIndexOf('/'))))
+                else if (word.Contains('/') && StopWords.Contains(word.Substring(0,word.LastIndexOf('/'))))
                 {
                 }
                 else
@@ -256,9 +255,7 @@ namespace Portal
             {
 
 
-                System.Text.Encoding reVal = GetType(fs);
-                fs.Close();
-                return reVal;
+                return GetType(fs);
             }
         }
 
