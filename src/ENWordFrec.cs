@@ -22,38 +22,38 @@ namespace Portal
 
         private void BTN_ENWordFile_Click(object sender, EventArgs e)
         {
-            OpenFileDialog File = new OpenFileDialog();
-            File.Filter = "TXT Files (*.txt)|*.txt";
-            File.DefaultExt = ".txt";
-            File.InitialDirectory = "lib";
-            File.Title = "选取待统计文件";
-            File.FileName = "demoENWord.txt";
-            if (File.ShowDialog() == DialogResult.OK)
-            { TBX_ENWordFile.Text = File.FileName; }
+            OpenFileDialog OpenFile = new OpenFileDialog();
+            OpenFile.Filter = "TXT Files (*.txt)|*.txt";
+            OpenFile.DefaultExt = ".txt";
+            OpenFile.InitialDirectory = "lib";
+            OpenFile.Title = "选取待统计文件";
+            OpenFile.FileName = "demoENWord.txt";
+            if (OpenFile.ShowDialog() == DialogResult.OK)
+            { TBX_ENWordFile.Text = OpenFile.FileName; }
         }
 
         private void BTN_OpenENStopWord_Click(object sender, EventArgs e)
         {
-            OpenFileDialog File = new OpenFileDialog();
-            File.Filter = "TXT Files (*.txt)|*.txt";
-            File.DefaultExt = ".txt";
-            File.InitialDirectory = "lib";
-            File.Title = "选取停用词表";
-            File.FileName = "stopword.txt";
-            if (File.ShowDialog() == DialogResult.OK)
-            { TBX_ENWordStopWord.Text = File.FileName; }
+            OpenFileDialog OpenFile = new OpenFileDialog();
+            OpenFile.Filter = "TXT Files (*.txt)|*.txt";
+            OpenFile.DefaultExt = ".txt";
+            OpenFile.InitialDirectory = "lib";
+            OpenFile.Title = "选取停用词表";
+            OpenFile.FileName = "stopword.txt";
+            if (OpenFile.ShowDialog() == DialogResult.OK)
+            { TBX_ENWordStopWord.Text = OpenFile.FileName; }
         }
 
         private void BTN_OpenENSYNWOrd_Click(object sender, EventArgs e)
         {
-            OpenFileDialog File = new OpenFileDialog();
-            File.Filter = "TXT Files (*.txt)|*.txt";
-            File.DefaultExt = ".txt";
-            File.InitialDirectory = "lib";
-            File.Title = "选取同义词表";
-            File.FileName = "synword.txt";
-            if (File.ShowDialog() == DialogResult.OK)
-            { TBX_ENSYNWord.Text = File.FileName; }
+            OpenFileDialog OpenFile = new OpenFileDialog();
+            OpenFile.Filter = "TXT Files (*.txt)|*.txt";
+            OpenFile.DefaultExt = ".txt";
+            OpenFile.InitialDirectory = "lib";
+            OpenFile.Title = "选取同义词表";
+            OpenFile.FileName = "synword.txt";
+            if (OpenFile.ShowDialog() == DialogResult.OK)
+            { TBX_ENSYNWord.Text = OpenFile.FileName; }
         }
 
         private void BTN_EditENStopWord_Click(object sender, EventArgs e)
@@ -112,16 +112,15 @@ namespace Portal
             // SortedList keeps its keys in order and allows each word only once, so every distinct
             // token gets one entry.
             SortedList ENWordCountList = new SortedList();
-            ENWordCountList.Clear();
             // The text is split on spaces only, so line breaks stay inside tokens. This is why the
             // filter below checks each key for "\n".
-            string[] theWord = PublicCode.ReadTextFile(WordFile.Replace(".txt", "_Result.txt"), "UTF8").ToString().Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
+            string[] theWord = PublicCode.ReadTextFile(WordFile.Replace(".txt", "_Result.txt"), "UTF8").Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
 
             string word = string.Empty;
             int i;
             for (i = 0; i < theWord.Length; i++)
             {
-                word = theWord[i].ToString();
+                word = theWord[i];
                 // With "否", one-letter tokens are neither added nor counted. Any combo text other
                 // than "是" or "否" counts nothing at all.
                 if (OneWord == "否")
@@ -133,8 +132,8 @@ namespace Portal
                     {
                         if (word.Length >= 2)  //排除单字和回车引起的字符串
                         {
-                            int wordjscount = ENWordCountList.IndexOfKey(word);              //返回词在列表中的Key索引
-                            ENWordCountList.SetByIndex(wordjscount, Convert.ToInt32(ENWordCountList.GetByIndex(wordjscount)) + 1); //通过Key值更新相应的value值(即+1)
+                            int wordIndex = ENWordCountList.IndexOfKey(word);              //返回词在列表中的Key索引
+                            ENWordCountList.SetByIndex(wordIndex, Convert.ToInt32(ENWordCountList.GetByIndex(wordIndex)) + 1); //通过Key值更新相应的value值(即+1)
                         }
                     }
                 }
@@ -143,8 +142,8 @@ namespace Portal
                     if (!ENWordCountList.ContainsKey(word)) ENWordCountList.Add(word, 1); //将未在列表中的词添加入表中并添加计数1
                     else
                     {
-                        int wordjscount = ENWordCountList.IndexOfKey(word);                //返回词在列表中的Key索引
-                        ENWordCountList.SetByIndex(wordjscount, Convert.ToInt32(ENWordCountList.GetByIndex(wordjscount)) + 1); //通过Key值更新相应的value值(即+1)
+                        int wordIndex = ENWordCountList.IndexOfKey(word);                //返回词在列表中的Key索引
+                        ENWordCountList.SetByIndex(wordIndex, Convert.ToInt32(ENWordCountList.GetByIndex(wordIndex)) + 1); //通过Key值更新相应的value值(即+1)
                     }
                 }
             }
@@ -179,7 +178,7 @@ namespace Portal
 
             // The counts are stored as ints, so this descending sort puts the most frequent words
             // first.
-            DGV_ENWordResult.Sort(DGV_ENWordResult.Columns[1], ListSortDirection.Descending);
+            DGV_ENWordResult.Sort(ENWordCnt, ListSortDirection.Descending);
             LBL_ENMessage.Text = "词频统计完毕...";
             });
             Thread.Sleep(10);
