@@ -358,8 +358,7 @@ namespace Portal
             string[] NewLine = StrResult.Split(new string[]{ "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
             for (int j = 0; j < NewLine.Length; j++)
             {
-                string tt = NewLine[j];
-                string[] tts = tt.Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
+                string[] tts = NewLine[j].Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
                 for (i = 0; i < tts.Length; i++)
                 {
                     sst.Cells[j + 2, i + 1] = tts[i];
@@ -491,8 +490,7 @@ namespace Portal
             string[] NewLine = StrResult.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
             for (int j = 0; j < NewLine.Length; j++)
             {
-                string tt = NewLine[j];
-                string[] tts = tt.Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
+                string[] tts = NewLine[j].Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
                 for (i = 0; i < tts.Length; i++)
                 {
                     sst.Cells[j + 2, i + 1] = tts[i];
@@ -774,8 +772,7 @@ namespace Portal
             string[] NewLine = StrResult.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
             for ( i = 0; i < NewLine.Length; i++)
             {
-                string tt = NewLine[i];
-                string[] tts = tt.Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
+                string[] tts = NewLine[i].Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
                 for (int j = 0; j < tts.Length; j++)
                 {
                     sst.Cells[i + 1, j + 1] = tts[j];
